@@ -8,7 +8,6 @@
  * writes them after creation.
  */
 using PluginConfig.API;
-using PluginConfig.API.Decorators;
 using PluginConfig.API.Fields;
 using UnityEngine;
 using System.Reflection;

@@ -8,7 +8,6 @@
  */
 using HarmonyLib;
 using PluginConfig.API;
-using PluginConfig.API.Decorators;
 using PluginConfig.API.Fields;
 using UnityEngine;
 

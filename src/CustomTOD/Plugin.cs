@@ -7,7 +7,6 @@ using BepInEx.Logging;
 using HarmonyLib;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using PluginConfig.API.Functionals;
 using UnityEngine.Events;
 using PluginConfig.API;
 
