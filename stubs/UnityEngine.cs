@@ -10,10 +10,8 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    [Flags]
     public enum HideFlags
     {
-        None = 0,
         DontSaveInEditor = 4
     }
 
@@ -64,8 +62,7 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode
     {
-        Single,
-        Additive
+        Single
     }
 
     public struct Scene
