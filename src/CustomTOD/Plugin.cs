@@ -22,7 +22,7 @@ namespace CustomTOD
         {
             Instance = this;
             this.gameObject.hideFlags = HideFlags.DontSaveInEditor;
-            Logger.LogInfo($"It's just like that other mod but for tips instead of level titles!");
+            Logger.LogInfo("It's just like that other mod but for tips instead of level titles!");
             SceneManager.sceneLoaded += delegate(Scene _, LoadSceneMode _) {
                 OnSceneLoaded();
             };
